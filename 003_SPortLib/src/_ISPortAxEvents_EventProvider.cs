@@ -257,6 +257,130 @@ namespace SPortLib
         }
 
         /// <summary>
+        /// C# cannot let the add_ and remove_ methods above implement the interface's events, so
+        /// each event is joined to them here.
+        /// </summary>
+        event _ISPortAxEvents_OnCommErrorEventHandler _ISPortAxEvents_Event.OnCommError
+        {
+            add
+            {
+                this.add_OnCommError(value);
+            }
+            remove
+            {
+                this.remove_OnCommError(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnCommEventEventHandler _ISPortAxEvents_Event.OnCommEvent
+        {
+            add
+            {
+                this.add_OnCommEvent(value);
+            }
+            remove
+            {
+                this.remove_OnCommEvent(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnRxFlagEventHandler _ISPortAxEvents_Event.OnRxFlag
+        {
+            add
+            {
+                this.add_OnRxFlag(value);
+            }
+            remove
+            {
+                this.remove_OnRxFlag(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnTxEmptyEventHandler _ISPortAxEvents_Event.OnTxEmpty
+        {
+            add
+            {
+                this.add_OnTxEmpty(value);
+            }
+            remove
+            {
+                this.remove_OnTxEmpty(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnDCDEventHandler _ISPortAxEvents_Event.OnDCD
+        {
+            add
+            {
+                this.add_OnDCD(value);
+            }
+            remove
+            {
+                this.remove_OnDCD(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnBreakEventHandler _ISPortAxEvents_Event.OnBreak
+        {
+            add
+            {
+                this.add_OnBreak(value);
+            }
+            remove
+            {
+                this.remove_OnBreak(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnRingEventHandler _ISPortAxEvents_Event.OnRing
+        {
+            add
+            {
+                this.add_OnRing(value);
+            }
+            remove
+            {
+                this.remove_OnRing(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnDSREventHandler _ISPortAxEvents_Event.OnDSR
+        {
+            add
+            {
+                this.add_OnDSR(value);
+            }
+            remove
+            {
+                this.remove_OnDSR(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnCTSEventHandler _ISPortAxEvents_Event.OnCTS
+        {
+            add
+            {
+                this.add_OnCTS(value);
+            }
+            remove
+            {
+                this.remove_OnCTS(value);
+            }
+        }
+
+        event _ISPortAxEvents_OnRxCharEventHandler _ISPortAxEvents_Event.OnRxChar
+        {
+            add
+            {
+                this.add_OnRxChar(value);
+            }
+            remove
+            {
+                this.remove_OnRxChar(value);
+            }
+        }
+
+        /// <summary>
         /// pCPC must implement the connection-point container interface, or the cast throws
         /// InvalidCastException. No lookup happens here; that waits for the first add.
         /// </summary>
@@ -269,6 +393,35 @@ namespace SPortLib
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Ends every connection the provider holds. A failure to unadvise or release is ignored,
+        /// since this runs as teardown.
+        /// </summary>
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int size = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < size; index++)
+                    {
+                        _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
 
         /// <summary>
