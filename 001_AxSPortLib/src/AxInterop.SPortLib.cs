@@ -10,7 +10,7 @@ namespace AxSPortLib
     [DefaultEvent("OnRxChar")]
     [AxHost.ClsidAttribute("{14e95046-bec7-46d2-b9e3-74b1ad14ac65}")]
     [DesignTimeVisible(true)]
-    public class AxSPortAx : System.Windows.Forms.AxHost
+    public partial class AxSPortAx : System.Windows.Forms.AxHost
     {
         /// <summary>
         /// This field is set only by AttachInterfaces. Null means the ActiveX control is not yet,
