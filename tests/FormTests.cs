@@ -91,7 +91,7 @@ namespace Tests
             this.form.Dispose();
         }
 
-        internal static void Until(Func<bool> condition)
+        private static void Until(Func<bool> condition)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition() && watch.ElapsedMilliseconds < 5000)
@@ -111,6 +111,7 @@ namespace Tests
         private ComboBox Ports { get { return this.Find<ComboBox>("ComboPort"); } }
         private Button OpenButton { get { return this.Find<Button>("btnOpen"); } }
         private TextBox Terminal { get { return this.Find<TextBox>("textBox2"); } }
+        private int[] Line { get { return new[] { this.Ax.BaudRate, this.Ax.Databits, this.Ax.Parity, this.Ax.StopBits, this.Ax.HandShake, this.Ax.FlowReplace }; } }
         private string[] Log { get { return this.Find<ListBox>("ListLog").Items.Cast<string>().ToArray(); } }
 
         private void Open()
@@ -130,7 +131,7 @@ namespace Tests
         {
             Assert.Contains(Cable.Near, this.Ports.Items.Cast<string>());
             Assert.Contains(Cable.Far, this.Ports.Items.Cast<string>());
-            Assert.Equal(new[] { 110, 7, 0, 0, 26, 128 }, new[] { this.Ax.BaudRate, this.Ax.Databits, this.Ax.Parity, this.Ax.StopBits, this.Ax.HandShake, this.Ax.FlowReplace });
+            Assert.Equal(new[] { 110, 7, 0, 0, 26, 128 }, this.Line);
         }
 
         [Fact]
@@ -141,7 +142,7 @@ namespace Tests
             this.Choose("ComboDatabits", 3);
             this.Choose("ComboStopbits", 1);
             this.Choose("ComboFC", 1);
-            Assert.Equal(new[] { 9600, 8, 2, 1, 3, 192 }, new[] { this.Ax.BaudRate, this.Ax.Databits, this.Ax.Parity, this.Ax.StopBits, this.Ax.HandShake, this.Ax.FlowReplace });
+            Assert.Equal(new[] { 9600, 8, 2, 1, 3, 192 }, this.Line);
             this.Choose("ComboFC", 0);
             Assert.Equal(new[] { 1, 67 }, new[] { this.Ax.HandShake, this.Ax.FlowReplace });
 
@@ -151,7 +152,7 @@ namespace Tests
             this.Ax.StopBits = 0;
             this.Ax.HandShake = 0;
             this.Open();
-            Assert.Equal(new[] { 9600, 8, 2, 1, 1, 67 }, new[] { this.Ax.BaudRate, this.Ax.Databits, this.Ax.Parity, this.Ax.StopBits, this.Ax.HandShake, this.Ax.FlowReplace });
+            Assert.Equal(new[] { 9600, 8, 2, 1, 1, 67 }, this.Line);
         }
 
         [Fact]
@@ -176,7 +177,7 @@ namespace Tests
             Assert.False(this.Ports.Enabled);
             Assert.True(this.Terminal.Enabled);
             Assert.EndsWith(" - open port " + Cable.Near, this.Log.Single());
-            Assert.Equal(new[] { 110, 7, 0, 0, 26, 128 }, new[] { this.Ax.BaudRate, this.Ax.Databits, this.Ax.Parity, this.Ax.StopBits, this.Ax.HandShake, this.Ax.FlowReplace });
+            Assert.Equal(new[] { 110, 7, 0, 0, 26, 128 }, this.Line);
 
             this.OpenButton.PerformClick();
             Assert.False(this.Ax.IsOpened);
