@@ -191,9 +191,14 @@ namespace Tests
         public void KeyPressedInTheTerminalIsSent()
         {
             this.Open();
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.Terminal, new object[] { new KeyPressEventArgs('h') });
+            MethodInfo press = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            KeyPressEventArgs euro = new KeyPressEventArgs('\u20ac');
+            press.Invoke(this.Terminal, new object[] { euro });
+            Assert.True(euro.Handled);
+            press.Invoke(this.Terminal, new object[] { new KeyPressEventArgs('h') });
             Until(() => this.cable.Received.EndsWith("h"));
             Assert.EndsWith(" - 1 - byte sent", this.Log[1]);
+            Assert.DoesNotContain("?", this.cable.Received);
         }
 
         [Fact]

@@ -457,8 +457,13 @@ namespace Example
 		private void textBox2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			Byte key;
-			// Convert.ToByte throws an OverflowException for characters above 255, so only
-			// single-byte characters can be sent.
+			// Only single-byte characters can be sent. One above 255 is neither sent nor shown,
+			// since Convert.ToByte would throw an OverflowException for it.
+			if(e.KeyChar>255)
+			{
+				e.Handled=true;
+				return;
+			}
 			key=Convert.ToByte(e.KeyChar);
 			axSPortAx1.Write(ref key,1);
 			if(checkLog.Checked==false)
