@@ -146,7 +146,7 @@ namespace Tests
             this.Choose("ComboFC", 0);
             Assert.Equal(new[] { 1, 67 }, new[] { this.Ax.HandShake, this.Ax.FlowReplace });
 
-            // Open sends "9600,E,8,1,5,x": the control reads back what the combos show.
+            // Open sends "9600,E,8,1.5,x": the control reads back what the combos show.
             this.Ax.BaudRate = 0;
             this.Ax.Parity = 0;
             this.Ax.StopBits = 0;

@@ -161,12 +161,12 @@ namespace AxSPortLib
         }
 
         /// <summary>
-        /// Applies "baud,parity,data,stop[,flow]": parity N, O, E, M or S, stop 1, 1,5 or 2, flow
+        /// Applies "baud,parity,data,stop[,flow]": parity N, O, E, M or S, stop 1, 1.5 or 2, flow
         /// x (Xon\Xoff), p (hardware) or none, with the HandShake and FlowReplace pairs Form1 sets.
         /// </summary>
         public void InitString(string String)
         {
-            Match line = Regex.Match(String, @"^(\d+),([NOEMS]),(\d+),(1,5|1|2)(?:,([xp]))?$", RegexOptions.IgnoreCase);
+            Match line = Regex.Match(String, @"^(\d+),([NOEMS]),(\d+),(1\.5|1|2)(?:,([xp]))?$", RegexOptions.IgnoreCase);
             if (!line.Success)
             {
                 return;
@@ -174,7 +174,7 @@ namespace AxSPortLib
             this.BaudRate = int.Parse(line.Groups[1].Value);
             this.Parity = (byte) "NOEMS".IndexOf(char.ToUpperInvariant(line.Groups[2].Value[0]));
             this.Databits = byte.Parse(line.Groups[3].Value);
-            this.StopBits = (byte) Array.IndexOf(new[] { "1", "1,5", "2" }, line.Groups[4].Value);
+            this.StopBits = (byte) Array.IndexOf(new[] { "1", "1.5", "2" }, line.Groups[4].Value);
             switch (line.Groups[5].Value.ToLowerInvariant())
             {
                 case "x":

@@ -429,7 +429,7 @@ namespace Example
 						aStr=aStr + "1";
 						break;
 					case 1:
-						aStr=aStr + "1,5";
+						aStr=aStr + "1.5";
 						break;
 					case 2:
 						aStr=aStr + "2";
