@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using SPortLib;
 using Xunit;
 
@@ -102,7 +103,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DisposeEndsEveryConnection()
+        public void DisposeOrCollectionEndsEveryConnection()
         {
             Container container = new Container();
             _ISPortAxEvents_Event events = Provider(container);
@@ -113,6 +114,16 @@ namespace Tests
             ((IDisposable) events).Dispose();
             Assert.Empty(container.Point.Sinks);
             Assert.Equal(new[] { 1, 2, 3 }, container.Point.Unadvised);
+
+            // A provider dropped without Dispose ends its connections when it is collected. It is
+            // made on a thread that ends, so no stack still points at it.
+            Container dropped = new Container();
+            Thread thread = new Thread(() => Provider(dropped).OnRxChar += n => { });
+            thread.Start();
+            thread.Join();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(new[] { 1 }, dropped.Point.Unadvised);
         }
     }
 }

@@ -391,15 +391,21 @@ namespace SPortLib
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             GC.SuppressFinalize(this);
         }
 
+        ~_ISPortAxEvents_EventProvider()
+        {
+            this.Cleanup();
+        }
+
         /// <summary>
-        /// Ends every connection the provider holds. A failure to unadvise or release is ignored,
-        /// since this runs as teardown.
+        /// Ends every connection the provider holds, on Dispose or, if that never came, when the
+        /// provider is collected. A failure to unadvise or release is ignored, since this runs as
+        /// teardown.
         /// </summary>
-        public void Finalize()
+        private void Cleanup()
         {
             Monitor.Enter(this);
             try
