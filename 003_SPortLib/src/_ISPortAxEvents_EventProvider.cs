@@ -451,9 +451,10 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                // Count is read once before the loop. The loop breaks right after RemoveAt, so the
-                // stale bound is never used on the shortened list.
-                int size = this.m_aEventSinkHelpers.Count;
+                // Count is read once before the loop; with no list (before the first add or after
+                // the last remove) it is 0 and nothing happens. The loop breaks right after
+                // RemoveAt, so the stale bound is never used on the shortened list.
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -490,7 +491,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -521,7 +522,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -551,7 +552,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -581,7 +582,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -611,7 +612,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -641,7 +642,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -671,7 +672,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -701,7 +702,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
@@ -731,7 +732,7 @@ namespace SPortLib
             Monitor.Enter(this);
             try
             {
-                int size = this.m_aEventSinkHelpers.Count;
+                int size = (this.m_aEventSinkHelpers != null) ? this.m_aEventSinkHelpers.Count : 0;
                 for (int index = 0; index < size; index++)
                 {
                     _ISPortAxEvents_SinkHelper tmp = (_ISPortAxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
