@@ -110,7 +110,7 @@ namespace Tests
         private AxSPortAx Ax { get { return this.Find<AxSPortAx>("axSPortAx1"); } }
         private ComboBox Ports { get { return this.Find<ComboBox>("ComboPort"); } }
         private Button OpenButton { get { return this.Find<Button>("btnOpen"); } }
-        private TextBox Terminal { get { return this.Find<TextBox>("textBox2"); } }
+        private TextBox Terminal { get { return this.Find<TextBox>("textTerminal"); } }
         private int[] Line { get { return new[] { this.Ax.BaudRate, this.Ax.Databits, this.Ax.Parity, this.Ax.StopBits, this.Ax.HandShake, this.Ax.FlowReplace }; } }
         private string[] Log { get { return this.Find<ListBox>("ListLog").Items.Cast<string>().ToArray(); } }
 

@@ -17,7 +17,7 @@ namespace Example
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
-		private System.Windows.Forms.TextBox textBox2;	
+		private System.Windows.Forms.TextBox textTerminal;	
 		private System.Windows.Forms.ComboBox ComboBaudrate;
 		private System.Windows.Forms.ComboBox ComboDatabits;
 		private System.Windows.Forms.ComboBox ComboParity;
@@ -84,7 +84,7 @@ namespace Example
 			this.Logging = new System.Windows.Forms.GroupBox();
 			this.checkTerminal = new System.Windows.Forms.CheckBox();
 			this.checkLog = new System.Windows.Forms.CheckBox();
-			this.textBox2 = new System.Windows.Forms.TextBox();
+			this.textTerminal = new System.Windows.Forms.TextBox();
 			this.ListLog = new System.Windows.Forms.ListBox();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.axSPortAx1 = new AxSPortLib.AxSPortAx();
@@ -153,7 +153,7 @@ namespace Example
 			this.btnOpen.Size = new System.Drawing.Size(73, 54);
 			this.btnOpen.TabIndex = 10;
 			this.btnOpen.Text = "Open";
-			this.btnOpen.Click += new System.EventHandler(this.button1_Click);
+			this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
 			// 
 			// ComboBaudrate
 			// 
@@ -267,7 +267,7 @@ namespace Example
 			// 
 			this.Logging.Controls.Add(this.checkTerminal);
 			this.Logging.Controls.Add(this.checkLog);
-			this.Logging.Controls.Add(this.textBox2);
+			this.Logging.Controls.Add(this.textTerminal);
 			this.Logging.Controls.Add(this.ListLog);
 			this.Logging.Location = new System.Drawing.Point(8, 188);
 			this.Logging.Name = "Logging";
@@ -291,16 +291,16 @@ namespace Example
 			this.checkLog.TabIndex = 5;
 			this.checkLog.Text = "Disable log";
 			// 
-			// textBox2
+			// textTerminal
 			// 
-			this.textBox2.Enabled = false;
-			this.textBox2.Location = new System.Drawing.Point(296, 16);
-			this.textBox2.Multiline = true;
-			this.textBox2.Name = "textBox2";
-			this.textBox2.Size = new System.Drawing.Size(280, 160);
-			this.textBox2.TabIndex = 2;
-			this.textBox2.Text = "";
-			this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+			this.textTerminal.Enabled = false;
+			this.textTerminal.Location = new System.Drawing.Point(296, 16);
+			this.textTerminal.Multiline = true;
+			this.textTerminal.Name = "textTerminal";
+			this.textTerminal.Size = new System.Drawing.Size(280, 160);
+			this.textTerminal.TabIndex = 2;
+			this.textTerminal.Text = "";
+			this.textTerminal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textTerminal_KeyPress);
 			// 
 			// ListLog
 			// 
@@ -392,7 +392,7 @@ namespace Example
 			ComboStopbits.SelectedIndex=0;
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnOpen_Click(object sender, System.EventArgs e)
 		{
 			// The UI changes only when Close or Open returns true. On failure the button and
 			// combos stay as they were.
@@ -401,7 +401,7 @@ namespace Example
 				if(axSPortAx1.Close())
 				{
 					ComboPort.Enabled=true;
-					textBox2.Enabled=false;
+					textTerminal.Enabled=false;
 					btnOpen.Text="Open";
 					if(checkLog.Checked==false) 
 					ListLog.Items.Add(DateTime.Now.ToString("T") + " - close port " + ComboPort.Text);
@@ -411,7 +411,7 @@ namespace Example
 			{
 				// The port combo is locked and typing is enabled only while the port is open.
 				ComboPort.Enabled=false;
-				textBox2.Enabled=true;
+				textTerminal.Enabled=true;
 				string aStr;
 				aStr=ComboBaudrate.Text;
 				aStr=aStr + ",";
@@ -454,7 +454,7 @@ namespace Example
 			}
 		}
 
-		private void textBox2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void textTerminal_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			Byte key;
 			// Only single-byte characters can be sent. One above 255 is neither sent nor shown,
@@ -530,7 +530,7 @@ namespace Example
 			str=new Byte[e.lCount];
 			axSPortAx1.Read(out str[0],out e.lCount);
 			if(checkTerminal.Checked==false)
-			textBox2.AppendText(System.Text.Encoding.ASCII.GetString(str));
+			textTerminal.AppendText(System.Text.Encoding.ASCII.GetString(str));
 		}
 
 		private void axSPortAx1_OnBreak(object sender, System.EventArgs e)
